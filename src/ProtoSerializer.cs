@@ -328,7 +328,7 @@ public sealed partial class ProtoSerializer : TypeModel {
       ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt64(obj.timePlayed,dest);
     }
-    if(obj.room != default(int))
+    if(obj.room != -1)
     {
       ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
       ProtoWriter.WriteInt32(obj.room,dest);
