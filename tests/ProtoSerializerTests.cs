@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using ProtoBuf;
+using ProtoBuf.Meta;
 using ProtoModels;
 using Xunit;
 
@@ -70,6 +71,10 @@ public class ProtoSerializerTests {
     Assert.Equal(("eve", 0, false, 0L, 3), (games[1].opponentId, games[1].currency, games[1].isWon, games[1].timePlayed, games[1].room));
     Assert.Equal(-1, games[2].room);
     Assert.Null(games[2].opponentId);
+    // protobuf-net's runtime model, built from the attributes, writes the same bytes: room 0 kept, -1 left out
+    var stream = new MemoryStream();
+    RuntimeTypeModel.Create().Serialize(stream, tracker);
+    Assert.Equal(Save(tracker), stream.ToArray());
   }
 
   [Fact]

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.ComponentModel;
 using ProtoBuf;
 
 namespace ProtoModels {
@@ -31,9 +32,10 @@ namespace ProtoModels {
       [ProtoMember(4)]
       public long timePlayed { get; set; }
       /// <summary>
-      /// This starts at -1, so a read with no field 5 leaves room at -1.
+      /// This starts at -1, so a read with no field 5 leaves room at -1. -1 is also its declared
+      /// default, so only -1 is left out on write and a room of 0 is kept.
       /// </summary>
-      [ProtoMember(5)]
+      [ProtoMember(5), DefaultValue(-1)]
       public int room = -1;
     }
   }
