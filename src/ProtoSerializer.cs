@@ -26,8 +26,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       // instead of being written.
       switch (obj.linkType)
       {
-        case global::ProtoModels.ActionLinkType.link: ProtoWriter.WriteInt32((int)0, dest); break;
-        case global::ProtoModels.ActionLinkType.store: ProtoWriter.WriteInt32((int)1, dest); break;
+        case global::ProtoModels.ActionLinkType.link: ProtoWriter.WriteInt32(0, dest); break;
+        case global::ProtoModels.ActionLinkType.store: ProtoWriter.WriteInt32(1, dest); break;
         default: ProtoWriter.ThrowEnumException(dest, obj.linkType); break;
       }
     }
