@@ -193,11 +193,11 @@ public sealed partial class ProtoSerializer : TypeModel {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
         // The token from StartSubItem must be passed to EndSubItem after the item body so the
         // length can be closed.
-        var __token1 = ProtoWriter.StartSubItem(item, dest);
+        var token = ProtoWriter.StartSubItem(item, dest);
 
         Write(item, dest);
 
-        ProtoWriter.EndSubItem(__token1, dest);
+        ProtoWriter.EndSubItem(token, dest);
       }
     }
   }
@@ -209,19 +209,19 @@ public sealed partial class ProtoSerializer : TypeModel {
         if(obj == null) ProtoReader.NoteObject(obj = new global::ProtoModels.OwnedItemsDAO(), source);
         // Items are appended to any list already on obj, so reading into an existing object adds
         // entries rather than replacing them.
-        var newList = obj.ownedItems;
-        if (newList == null) newList = new List<global::ProtoModels.OwnedItemDAO>();
+        var list = obj.ownedItems;
+        if (list == null) list = new List<global::ProtoModels.OwnedItemDAO>();
         // All consecutive entries with this field number are read in one pass. TryReadFieldHeader
         // consumes the next header only when it matches.
         int field = source.FieldNumber;
-        do { var __token1 = ProtoReader.StartSubItem(source);
+        do { var token = ProtoReader.StartSubItem(source);
           // Passing null makes each entry a fresh OwnedItemDAO.
-          var __x1 = Read((global::ProtoModels.OwnedItemDAO)null, source);
-          ProtoReader.EndSubItem(__token1, source);newList.Add(__x1);
+          var item = Read((global::ProtoModels.OwnedItemDAO)null, source);
+          ProtoReader.EndSubItem(token, source);list.Add(item);
         } while (source.TryReadFieldHeader(field));
 
         // This assigns only when a new list was created, so an existing list keeps its identity.
-        if (!object.ReferenceEquals(obj.ownedItems, newList)) obj.ownedItems = newList;
+        if (!object.ReferenceEquals(obj.ownedItems, list)) obj.ownedItems = list;
         break;
       default:
         if(obj == null) ProtoReader.NoteObject(obj = new global::ProtoModels.OwnedItemsDAO(), source);
@@ -267,11 +267,11 @@ public sealed partial class ProtoSerializer : TypeModel {
     {
       foreach (var item in obj.playedGames) {
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
-        var __token1 = ProtoWriter.StartSubItem(item, dest);
+        var token = ProtoWriter.StartSubItem(item, dest);
 
         Write(item, dest);
 
-        ProtoWriter.EndSubItem(__token1, dest);
+        ProtoWriter.EndSubItem(token, dest);
       }
     }
   }
@@ -285,15 +285,15 @@ public sealed partial class ProtoSerializer : TypeModel {
     while ((fieldNumber = source.ReadFieldHeader()) > 0) { switch (fieldNumber) {
       case 1:
         if(obj == null) ProtoReader.NoteObject(obj = new global::ProtoModels.PlayedGamesTracker(), source);
-        var newList = obj.playedGames;
-        if (newList == null) newList = new List<global::ProtoModels.PlayedGamesTracker.PlayedGame>();
+        var list = obj.playedGames;
+        if (list == null) list = new List<global::ProtoModels.PlayedGamesTracker.PlayedGame>();
         int field = source.FieldNumber;
-        do { var __token1 = ProtoReader.StartSubItem(source);
-          var __x1 = Read((global::ProtoModels.PlayedGamesTracker.PlayedGame)null, source);
-          ProtoReader.EndSubItem(__token1, source);newList.Add(__x1);
+        do { var token = ProtoReader.StartSubItem(source);
+          var item = Read((global::ProtoModels.PlayedGamesTracker.PlayedGame)null, source);
+          ProtoReader.EndSubItem(token, source);list.Add(item);
         } while (source.TryReadFieldHeader(field));
 
-        if (!object.ReferenceEquals(obj.playedGames, newList)) obj.playedGames = newList;
+        if (!object.ReferenceEquals(obj.playedGames, list)) obj.playedGames = list;
         break;
       default:
         if(obj == null) ProtoReader.NoteObject(obj = new global::ProtoModels.PlayedGamesTracker(), source);
