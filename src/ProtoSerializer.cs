@@ -213,12 +213,11 @@ public sealed partial class ProtoSerializer : TypeModel {
         if (list == null) list = new List<global::ProtoModels.OwnedItemDAO>();
         // All consecutive entries with this field number are read in one pass. TryReadFieldHeader
         // consumes the next header only when it matches.
-        int field = source.FieldNumber;
         do { var token = ProtoReader.StartSubItem(source);
           // Passing null makes each entry a fresh OwnedItemDAO.
           var item = Read((global::ProtoModels.OwnedItemDAO)null, source);
           ProtoReader.EndSubItem(token, source);list.Add(item);
-        } while (source.TryReadFieldHeader(field));
+        } while (source.TryReadFieldHeader(fieldNumber));
 
         // This assigns only when a new list was created, so an existing list keeps its identity.
         if (!object.ReferenceEquals(obj.ownedItems, list)) obj.ownedItems = list;
@@ -287,11 +286,10 @@ public sealed partial class ProtoSerializer : TypeModel {
         if(obj == null) ProtoReader.NoteObject(obj = new global::ProtoModels.PlayedGamesTracker(), source);
         var list = obj.playedGames;
         if (list == null) list = new List<global::ProtoModels.PlayedGamesTracker.PlayedGame>();
-        int field = source.FieldNumber;
         do { var token = ProtoReader.StartSubItem(source);
           var item = Read((global::ProtoModels.PlayedGamesTracker.PlayedGame)null, source);
           ProtoReader.EndSubItem(token, source);list.Add(item);
-        } while (source.TryReadFieldHeader(field));
+        } while (source.TryReadFieldHeader(fieldNumber));
 
         if (!object.ReferenceEquals(obj.playedGames, list)) obj.playedGames = list;
         break;
